@@ -8,7 +8,7 @@ var settings = new GlobalSettingsClass();
 var label = new TextMeshProUGUI();
 var panel = new GameObject();
 var ui = new UiUpdate { text = label, settings = settings, winPanMod = panel };
-MonoBehaviour[] components = { settings, new MainMenuController(), new LangController(), ui };
+MonoBehaviour[] components = { settings, new MainMenuController { settings = settings }, new LangController(), ui };
 
 void Send(string message)
 {
@@ -21,6 +21,7 @@ void Show() => Console.WriteLine($"{label.text} | fullscreen: {Screen.fullScreen
 
 var quit = false;
 Application.quitting += () => quit = true;
+Send("Awake");
 Send("Start");
 Show();
 while (!quit && Console.ReadLine() is string line)

@@ -10,9 +10,10 @@ public class GlobalSettingsClass : MonoBehaviour
     public double effectsVolume = 0.445;
     public double backgroundVolume = 0.155;
 
-    void Start()
+    void Awake()
     {
-        // Loaded values replace the field defaults before other components read them.
+        // Awake runs before any Start, so loaded values replace the field defaults before other
+        // components read them.
         SaveManager.LoadData(this);
     }
 

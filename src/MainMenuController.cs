@@ -3,10 +3,12 @@ using UnityEngine.SceneManagement;
 
 public class MainMenuController : MonoBehaviour
 {
+    public GlobalSettingsClass settings;
+
     public void Start()
     {
-        // Every menu start forces fullscreen, overriding the saved isFullScreen value.
-        Screen.fullScreen = true;
+        // Every menu start applies the saved isFullScreen value.
+        Screen.fullScreen = settings.isFullScreen;
     }
 
     public void ExitGame()

@@ -20,14 +20,14 @@ public class MenuTests
 
     string SaveFile => Path.Combine(home, "Documents", "Kingdom Rising", "GlobalSettings.json");
 
-    // Unity calls Start and OnApplicationQuit even where they are private.
+    // Unity calls Awake and OnApplicationQuit even where they are private.
     static void Send(object component, string message) =>
         component.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
             .Invoke(component, null);
 
     static GlobalSettingsClass StartedSettings(GlobalSettingsClass settings)
     {
-        Send(settings, "Start");
+        Send(settings, "Awake");
         return settings;
     }
 
@@ -75,8 +75,8 @@ public class MenuTests
         new LangController().EngON();
         new GlobalSettingsClass { isFullScreen = false }.SaveSettings();
         var ui = StartedMenu();
-        new MainMenuController().Start();
-        Assert.Equal(("Windowed", true, false), (ui.text.text, Screen.fullScreen, ui.settings.isFullScreen));
+        new MainMenuController { settings = ui.settings }.Start();
+        Assert.Equal(("Windowed", false, false), (ui.text.text, Screen.fullScreen, ui.settings.isFullScreen));
         ui.WindowFull();
         Assert.Equal(("Fullscreen", true, true), (ui.text.text, Screen.fullScreen, ui.settings.isFullScreen));
         ui.WindowNotFull();
