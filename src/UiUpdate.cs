@@ -46,19 +46,16 @@ public class UiUpdate : MonoBehaviour
 
     public void WindowFull()
     {
-        string textUpd;
-        textUpd = "FULLSCREEN";
         // The flag is only kept in memory here; it reaches the file on SaveSettings or quit.
         settings.isFullScreen = true;
         Screen.fullScreen = true;
-        text.text = LocalizationSettings.StringDatabase.GetLocalizedString("Menu", textUpd);
+        text.text = LocalizationSettings.StringDatabase.GetLocalizedString("Menu", "FULLSCREEN");
     }
 
     public void WindowNotFull()
     {
-        string textUpd = "WINDOWED";
         settings.isFullScreen = false;
         Screen.fullScreen = false;
-        text.text = LocalizationSettings.StringDatabase.GetLocalizedString("Menu", textUpd);
+        text.text = LocalizationSettings.StringDatabase.GetLocalizedString("Menu", "WINDOWED");
     }
 }
